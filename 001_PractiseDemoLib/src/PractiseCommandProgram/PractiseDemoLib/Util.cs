@@ -1,0 +1,14 @@
+namespace PractiseDemoLib
+{
+    public class Util
+    {
+        public static string RootPath
+        {
+            get
+            {
+                return System.Environment.CurrentDirectory.ToString();
+            }
+        }
+
+    }
+}
