@@ -10,7 +10,7 @@ namespace 迭代器
             {
                 Console.WriteLine(item.ToString());
             }
-            foreach (var item in FileLoader.ReadLine(System.IO.File.OpenText, PractiseDemoLib.Util.RootPath + "\\迭代器.txt"))
+            foreach (var item in FileLoader.ReadLine(System.IO.File.OpenText, System.IO.Path.Combine(PractiseDemoLib.Util.RootPath, "迭代器.txt")))
             {
                 Console.WriteLine(item);
             }
