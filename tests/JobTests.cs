@@ -33,7 +33,7 @@ public class JobTests
     public void ExpressionTreePrintsSumAndResult()
     {
         // 002 ends in Console.ReadKey, so it runs as its own process with its input redirected.
-        var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "002_part.dll"))
+        var start = new ProcessStartInfo("dotnet", new[] { Path.Combine(AppContext.BaseDirectory, "002_part.dll") })
         {
             RedirectStandardInput = true,
             RedirectStandardOutput = true,
