@@ -6,7 +6,7 @@ namespace PractiseDemoLib
         {
             get
             {
-                return System.Environment.CurrentDirectory.ToString();
+                return System.Environment.CurrentDirectory;
             }
         }
 
