@@ -4,11 +4,11 @@ namespace 泛型约束
 {
     public class DisposableHolder<T> where T:class,IDisposable,new()
     {
-        string label;
+        string name;
         public string Name
         {
-            get { return label; }
-            set { label = value; }
+            get { return name; }
+            set { name = value; }
         }
     }
 
@@ -16,11 +16,11 @@ namespace 泛型约束
     public class DisposableHolder<T,U>
     where T : class, IDisposable, new() where U : class, T
     {
-        string label2;
+        string name;
         public string Name
         {
-            get { return label2; }
-            set { label2 = value; }
+            get { return name; }
+            set { name = value; }
         }
     }
 }
