@@ -50,7 +50,7 @@ namespace 程序闭包
             };
             Txb_Msg.Text += string.Format("普通方法的未捕获的外部变量 = {0}", localVariable)+ Environment.NewLine;
 
-            exampleAnonymousMethod();  // Method is invoked here Anonymous method that prints the value of localVariable and outerVariableCaptured.
+            exampleAnonymousMethod();  // Method is invoked here Anonymous method that prints the value of anonymousLocalVariable and outerVariableCaptured.
         }
         #endregion
         #region 2#Button2_Click
