@@ -90,11 +90,11 @@ namespace 程序闭包
            
             var outside = 10;
 
-            for (var outer = 0; outer < 2; outer++)
+            for (var index = 0; index < 2; index++)
             {
                 var inside = 100;
 
-                actions[outer] = delegate ()
+                actions[index] = delegate ()
                 {
                     Txb_Msg.Text += string.Format("Inside Value = {0}; Outside Value = {1} ", inside, outside)+ Environment.NewLine;
                     inside++;
